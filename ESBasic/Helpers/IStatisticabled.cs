@@ -1,11 +1,11 @@
 namespace ESBasic.Helpers
 {
     /// <summary>
-    /// 是否支持统计
+    /// Interface for types whose statistics gathering can be switched on or off.
     /// </summary>
     public interface IStatisticabled {
         /// <summary>
-        /// Interface for types whose statistics gathering can be switched on or off.
+        /// 是否支持统计
         /// </summary>
         bool IsStatistics { get; set; }
     }
